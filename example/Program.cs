@@ -1,6 +1,4 @@
-// The example host, playing Unity's part for the menu scripts: it loads the scene that a script asks for,
-// builds that scene's objects with blank placeholder textures, calls Start, and hands typed clicks and
-// keys to the scripts. Commands: a button's name, the number of a world or level on screen, esc, win.
+// The example host, playing Unity's part for the menu scripts (see README.md).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -48,7 +46,7 @@ public class Program
 			Send (buttons[command], "OnMouseUp");
 		} else if (int.TryParse (command, out number) && number >= 1 && number <= choices.Length) {
 			Rect inset = choices[number - 1].pixelInset;
-			Input.mousePosition = new Vector3 (inset.x, inset.y, 0);
+			Input.mousePosition = new Vector3 { x = inset.x, y = inset.y };
 			Input.mouseButtons[0] = true;
 			Frame ();
 			Input.mouseButtons[0] = false;
@@ -130,7 +128,7 @@ public class Program
 
 	static GUITexture Button ()
 	{
-		return new GUITexture { texture = new Texture2D (), pixelInset = new Rect (0, 40 * buttonCount++, 100, 30) };
+		return new GUITexture { texture = new Texture2D (), pixelInset = new Rect { y = 40 * buttonCount++, width = 100, height = 30 } };
 	}
 
 	static Texture2D[] Textures (int count)

@@ -5,12 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class Object
-	{
-		public string name;
-	}
-
-	public class Component : Object
+	public class Component
 	{
 		public bool active = true;
 	}
@@ -35,12 +30,13 @@ namespace UnityEngine
 		}
 	}
 
-	public class AudioClip : Object
+	public class AudioClip
 	{
 	}
 
-	public class Texture : Object
+	public class Texture
 	{
+		public string name;
 	}
 
 	public class Texture2D : Texture
@@ -50,26 +46,11 @@ namespace UnityEngine
 	public struct Vector3
 	{
 		public float x, y, z;
-
-		public Vector3 (float x, float y, float z)
-		{
-			this.x = x;
-			this.y = y;
-			this.z = z;
-		}
 	}
 
 	public struct Rect
 	{
 		public float x, y, width, height;
-
-		public Rect (float x, float y, float width, float height)
-		{
-			this.x = x;
-			this.y = y;
-			this.width = width;
-			this.height = height;
-		}
 	}
 
 	public class GUITexture : Component
