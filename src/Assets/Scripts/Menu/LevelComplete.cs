@@ -3,32 +3,32 @@ using UnityEngine;
 [System.Serializable]
 public class LevelComplete : MonoBehaviour
 {
-	public int num2;
-	public string str;
-	public string levelnum;
-	public int lnum;
+	public int worldNum;
+	public string world;
+	public string levelName;
+	public int level;
 	
 	// Use this for initialization
 	public virtual void  Start ()
 	{
-		num2 = WorldUnlock.num;
-		levelnum = Application.loadedLevelName;
-		lnum = int.Parse(levelnum.Substring(2));
+		worldNum = WorldUnlock.num;
+		levelName = Application.loadedLevelName;
+		level = int.Parse(levelName.Substring(2));
 		if (WorldUnlock.num == 1)
-			str = "w1";
+			world = "w1";
 		else 
 			if (WorldUnlock.num == 2)
-			str = "w2";
+			world = "w2";
 		else 
 			if (WorldUnlock.num == 3)
-			str = "w3";
-		PlayerPrefs.SetInt(str, Mathf.Max(lnum, PlayerPrefs.GetInt(str)));
+			world = "w3";
+		PlayerPrefs.SetInt(world, Mathf.Max(level, PlayerPrefs.GetInt(world)));
 		
-		if (lnum >= 10 && str == "w1")
+		if (level >= 10 && world == "w1")
 			PlayerPrefs.SetInt("world", Mathf.Max(1, PlayerPrefs.GetInt("world")));
 		else 
-			if (lnum >= 10 && str == "w2") {
-				print("levelnum" + levelnum.Substring(2));
+			if (level >= 10 && world == "w2") {
+				print("levelnum" + levelName.Substring(2));
 				PlayerPrefs.SetInt("world", Mathf.Max(2, PlayerPrefs.GetInt("world")));
 			}
 	}
