@@ -25,16 +25,16 @@ public class LevelUnlock1 : MonoBehaviour
 		
 			if (Input.GetMouseButton(0) && levelArray[i].HitTest(Input.mousePosition)
 			 && i <= PlayerPrefs.GetInt("w" + WorldUnlock.num)) {
-				var level = "";
+				var world = "";
 				if (WorldUnlock.num == 1)
-					level = "w1";
+					world = "w1";
 				else 
 					if (WorldUnlock.num == 2)
-					level = "w2";
+					world = "w2";
 				else 
 					if (WorldUnlock.num == 3)
-					level = "w3";
-				Application.LoadLevel(level + (i + 1));
+					world = "w3";
+				Application.LoadLevel(world + (i + 1));
 			}
 	}
 }
