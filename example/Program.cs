@@ -92,14 +92,14 @@ public class Program
 			Add ("", new LevelUnlock1 { levelArray = choices, levelArray_tex = Textures (10), locked = new Texture2D () });
 			Add ("back", new LBack { wback = Button (), wback_tex = Textures (2), click = click });
 		} else if (scene == "Credits")
-			Add ("home", new home { a = Button (), home_tex = Textures (2), click = click });
+			Add ("home", new home { homeButton = Button (), home_tex = Textures (2), click = click });
 		else {
 			pauseMenu = Button ();
 			pauseMenu.active = false;
 			Add ("pause", new pauseButton { pause = Button (), pauseMenu = pauseMenu, click = click });
 			Add ("resume", new Resume { resume = Button (), resume_tex = Textures (2), pauseMenu = pauseMenu, click = click });
 			Add ("replay", new Replay { replay = Button (), replay_tex = Textures (2), click = click });
-			Add ("home", new home { a = Button (), home_tex = Textures (2), click = click });
+			Add ("home", new home { homeButton = Button (), home_tex = Textures (2), click = click });
 		}
 	}
 

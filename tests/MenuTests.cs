@@ -193,7 +193,7 @@ public class MenuTests
 	{
 		Application.LoadLevel ("w11");
 		Time.timeScale = 0;
-		var home = new home { a = new GUITexture (), home_tex = tex };
+		var home = new home { homeButton = new GUITexture (), home_tex = tex };
 		home.OnMouseDown ();
 		home.OnMouseUp ();
 		Assert.Equal (1, Time.timeScale);

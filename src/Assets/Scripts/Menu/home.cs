@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class home : MonoBehaviour
 {
-	public GUITexture a;
+	public GUITexture homeButton;
 	public Texture2D[] home_tex;
 	public AudioClip click;
 	
@@ -20,7 +20,7 @@ public class home : MonoBehaviour
 
 	public virtual void  OnMouseUp ()
 	{
-		a.texture = home_tex[0];
+		homeButton.texture = home_tex[0];
 		Time.timeScale = 1;
 		Application.LoadLevel("Menu");
 	}
@@ -28,6 +28,6 @@ public class home : MonoBehaviour
 	public virtual void  OnMouseDown ()
 	{
 		audio.PlayOneShot (click);
-		a.texture = home_tex[1];
+		homeButton.texture = home_tex[1];
 	}
 }
